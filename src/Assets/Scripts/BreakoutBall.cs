@@ -40,6 +40,7 @@ public class BreakoutBall : MonoBehaviour
             if (scoreZones.Contains(collision.gameObject)){
                 Reset();
                 print("yessir");
+                return;
             }
 
             multiplier += 0.05f;
