@@ -23,7 +23,7 @@ Log($"2 players; down arrow held: paddle 2 {Frame(pong.paddle2, KeyCode.DownArro
 SceneManager.LoadScene("Breakout");
 var breakout = new BreakoutScene();
 Log($"serve {Velocity(breakout.ball)}; right arrow held: paddle {Frame(breakout.paddle, KeyCode.RightArrow)}");
-breakout.ball.transform.position = new Vector2(0f, -3f);
+breakout.ball.transform.position = new Vector2(1f, -3f);
 Log($"paddle hit {Hit(breakout.ball, breakout.paddle.gameObject)}");
 Log($"side wall hit {Hit(breakout.ball, breakout.sideWall)}");
 Log($"score zone hit {Hit(breakout.ball, breakout.scoreZone)}");

@@ -70,9 +70,9 @@ public class Tests
     [Fact]
     public void BreakoutBallBouncesAndIsServedAgainFromAScoreZone()
     {
-        breakout.ball.transform.position = new Vector2(0f, -3f);
-        Assert.Equal("(3.15, 5.25)", Hit(breakout.ball, breakout.paddle.gameObject));
-        Assert.Equal("(-3.15, 5.25)", Hit(breakout.ball, breakout.sideWall));
+        breakout.ball.transform.position = new Vector2(-1f, -3f);
+        Assert.Equal("(-3.15, 5.25)", Hit(breakout.ball, breakout.paddle.gameObject));
+        Assert.Equal("(3.15, 5.25)", Hit(breakout.ball, breakout.sideWall));
         Assert.Equal("(0.00, -5.00)", Hit(breakout.ball, breakout.scoreZone));
     }
 

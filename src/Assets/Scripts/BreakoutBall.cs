@@ -46,7 +46,7 @@ public class BreakoutBall : MonoBehaviour
             multiplier += 0.05f;
             Debug.Log("HIT!!");
 
-            float paddleBounce = (collision.gameObject.transform.position.y - transform.position.y) * paddleBounciness;
+            float paddleBounce = (collision.gameObject.transform.position.x - transform.position.x) * paddleBounciness;
 
             Debug.Log(paddleBounce);
 
