@@ -37,9 +37,7 @@ public class OutOfBounds : MonoBehaviour
 
     void Update()
     {
-        string tempP2 = p2Score.ToString();
-
-        scoreText.SetText(tempP2);
+        scoreText.SetText(p2Score.ToString());
 
     }
 }
